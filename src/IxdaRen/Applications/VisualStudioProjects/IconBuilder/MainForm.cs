@@ -283,6 +283,7 @@ namespace IconBuilder
             {
 				transColorPicBox.BackColor = colorDialog1.Color;
 				transColor = colorDialog1.Color;
+				bmp.MakeTransparent(transColor);
 				
 				icon.Add(new Bitmap(bmp, 256, 256));
 				pictureBox.Image = mMultiIcon[0][0].Transparent;
