@@ -36,10 +36,11 @@ namespace System.Drawing.IconLib.ColorProcessing
                         int r = color.R - palette[i].R;
                         int g = color.G - palette[i].G;
                         int b = color.B - palette[i].B;
-                        if (r * r + g * g + b * b < nearestDistance)
+                        int distance = r * r + g * g + b * b;
+                        if (distance < nearestDistance)
                         {
                             nearest = i;
-                            nearestDistance = r * r + g * g + b * b;
+                            nearestDistance = distance;
                         }
                     }
                     indexes[y * stride + x * bits / 8] |= (byte)(nearest << (8 - bits - x * bits % 8));
