@@ -62,6 +62,9 @@ namespace IconBuilder.Tests
             Assert.Equal(Color.Red.ToArgb(), this.Get<PictureBox>("transColorPicBox").BackColor.ToArgb());
             Assert.Equal(0, this.Preview().GetPixel(128, 128).A);
             Assert.Equal(Color.White.ToArgb(), this.Preview().GetPixel(10, 10).ToArgb());
+            this.MouseUp(252, 128);
+            Assert.Equal(Color.White.ToArgb(), this.Get<PictureBox>("transColorPicBox").BackColor.ToArgb());
+            Assert.Equal(0, this.Preview().GetPixel(252, 128).A);
         }
 
         [Fact]
@@ -169,8 +172,12 @@ namespace IconBuilder.Tests
             return (Bitmap)this.Get<PictureBox>("pictureBox").Image;
         }
 
+        // Clicks the preview where the picture's pixel (x, y) is drawn, centred in the box.
         private void MouseUp(int x, int y)
         {
+            Size box = this.Get<PictureBox>("pictureBox").ClientSize;
+            x += (box.Width - 256) / 2;
+            y += (box.Height - 256) / 2;
             typeof(MainForm).GetMethod("pictureBox_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.form, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 

@@ -328,7 +328,7 @@ namespace IconBuilder
 
             if (pictureBox.Image != null)
             {
-			    transColorPicBox.BackColor = ((Bitmap)pictureBox.Image).GetPixel(e.X, e.Y);
+			    transColorPicBox.BackColor = ((Bitmap)pictureBox.Image).GetPixel(e.X - (pictureBox.ClientSize.Width - pictureBox.Image.Width) / 2, e.Y - (pictureBox.ClientSize.Height - pictureBox.Image.Height) / 2);
                 transColor = transColorPicBox.BackColor;
 				bmp.MakeTransparent(transColor);
 				
