@@ -19,6 +19,9 @@ namespace IconBuilder.Tests
         public MainFormTests()
         {
             Directory.CreateDirectory(this.folder);
+            // Mono's file dialogs otherwise open in the folder they last showed, which may be gone by now.
+            this.Get<OpenFileDialog>("openFileDialog1").InitialDirectory = this.folder;
+            this.Get<SaveFileDialog>("saveFileDialog1").InitialDirectory = this.folder;
             this.form.Show();
         }
 
