@@ -61,6 +61,7 @@ namespace IconBuilder.Tests
         public void ClickInThePreviewMakesThatColourTransparent()
         {
             this.Click("sourceImgBtn", this.Picture("picture.png", 300, 200, ImageFormat.Png));
+            Assert.True(this.Click("sourceImgBtn", null));
             this.MouseUp(128, 128);
             Assert.Equal(Color.Red.ToArgb(), this.Get<PictureBox>("transColorPicBox").BackColor.ToArgb());
             Assert.Equal(0, this.Preview().GetPixel(128, 128).A);
@@ -149,6 +150,7 @@ namespace IconBuilder.Tests
         [Fact]
         public void WithoutAPictureNothingHappens()
         {
+            this.Type("sourceLocation", Path.Combine(this.folder, "picture.png"));
             Assert.False(this.Click("cmdSave", null));
             Assert.False(this.Click("TransColorBtn", null));
             this.MouseUp(10, 10);
@@ -182,6 +184,17 @@ namespace IconBuilder.Tests
             x += (box.Width - 256) / 2;
             y += (box.Height - 256) / 2;
             typeof(MainForm).GetMethod("pictureBox_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.form, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        // Types the text into the box with the WM_CHAR messages that its keys send.
+        private void Type(string box, string text)
+        {
+            TextBox textBox = this.Get<TextBox>(box);
+            foreach (char key in text)
+            {
+                Message message = Message.Create(textBox.Handle, 0x0102, (IntPtr)key, IntPtr.Zero);
+                typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(textBox, new object[] { message });
+            }
         }
 
         // White, with a red square in the middle; blue only where the square crop cuts it off.

@@ -70,7 +70,6 @@ namespace IconBuilder
                 ResetScreen();
             }
 
-			mMultiIcon.Clear();
             label1P0.Visible = false;
             savedName.Visible = false;
             savedName.Text = "";
@@ -92,6 +91,7 @@ namespace IconBuilder
             int index = openFileDialog1.FilterIndex;
             if ((index == 1) || (index == 2) || (index == 3))
             {
+				mMultiIcon.Clear();
 				icon = mMultiIcon.Add("Icon 1");
                 bmp = (Bitmap)Image.FromFile(this.fname);
 
@@ -434,6 +434,7 @@ namespace IconBuilder
             this.sourceLocation.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.sourceLocation.Location = new Point(134, 80);
             this.sourceLocation.Name = "sourceLocation";
+            this.sourceLocation.ReadOnly = true;
             this.sourceLocation.ScrollBars = ScrollBars.Horizontal;
             this.sourceLocation.Size = new Size(368, 23);
             this.sourceLocation.TabIndex = 13;
