@@ -63,7 +63,7 @@ namespace IconBuilder
             this.InitializeComponent();
         }
 
-        private void sourceImgBtnP2_Click(object sender, EventArgs e)
+        private void sourceImgBtn_Click(object sender, EventArgs e)
         {
             if (cmdSave.Text == "Start Over")
             {
@@ -427,7 +427,7 @@ namespace IconBuilder
             this.sourceImgBtn.TabIndex = 14;
             this.sourceImgBtn.Text = "...";
             this.sourceImgBtn.UseVisualStyleBackColor = true;
-            this.sourceImgBtn.Click += new EventHandler(this.sourceImgBtnP2_Click);
+            this.sourceImgBtn.Click += new EventHandler(this.sourceImgBtn_Click);
             // 
             // sourceLocation
             // 
