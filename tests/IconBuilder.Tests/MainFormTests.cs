@@ -129,7 +129,7 @@ namespace IconBuilder.Tests
                 }
             }
             Assert.Equal("256x32png 32x32 24x32 16x32 48x8 32x8 24x8 16x8 32x4 24x4 16x4 32x1 24x1 16x1", string.Join(" ", found));
-            Assert.True(this.Get<Label>("label1P0").Visible);
+            Assert.True(this.Get<Label>("savedLabel").Visible);
             Assert.Equal(path, this.Get<TextBox>("savedName").Text);
             Assert.Equal("Start Over", this.Get<Button>("cmdSave").Text);
         }
@@ -155,7 +155,7 @@ namespace IconBuilder.Tests
             Assert.False(this.Click("TransColorBtn", null));
             this.MouseUp(10, 10);
             Assert.Null(this.Get<PictureBox>("pictureBox").Image);
-            Assert.False(this.Get<Label>("label1P0").Visible);
+            Assert.False(this.Get<Label>("savedLabel").Visible);
             Assert.Equal("PixelFormat = None", this.Get<Label>("PixelFormatLabel").Text);
             Assert.Empty(Directory.GetFiles(this.folder));
         }

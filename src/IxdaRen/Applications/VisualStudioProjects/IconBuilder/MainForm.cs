@@ -24,14 +24,14 @@ namespace IconBuilder
         private PictureBox pictureBox;
         private Button sourceImgBtn;
         private TextBox sourceLocation;
-        private Label label1P2;
+        private Label sourceImageLabel;
         private CheckBox checkBox256;
         private CheckBox checkBox48;
         private CheckBox checkBox32;
         private CheckBox checkBox24;
         private CheckBox checkBox16;
-        private Label label1P1;
-        private Label label1P0;
+        private Label sizesLabel;
+        private Label savedLabel;
         private TextBox savedName;
         private Button cmdSave;
         private Button cmdExit;
@@ -42,7 +42,7 @@ namespace IconBuilder
         private Label ImageFormatLabel;
         private Button TransColorBtn;
         private PictureBox transColorPicBox;
-        private Label label2P2;
+        private Label transColorLabel;
         private GroupBox groupBox1;
         private GroupBox groupBox2;
         private CheckBox checkBox32_256;
@@ -70,7 +70,7 @@ namespace IconBuilder
                 ResetScreen();
             }
 
-            label1P0.Visible = false;
+            savedLabel.Visible = false;
             savedName.Visible = false;
             savedName.Text = "";
             openFileDialog1.FileName = "";
@@ -249,7 +249,7 @@ namespace IconBuilder
 					mMultiIcon.Remove("Icon TEMP");
 
 					savedName.Text = saveFileDialog1.FileName;
-					label1P0.Visible = true;
+					savedLabel.Visible = true;
 					savedName.Visible = true;
 
 					icon.Save(savedName.Text);
@@ -306,7 +306,7 @@ namespace IconBuilder
         {
             sourceLocation.Text = "";
             transColorPicBox.BackColor = Color.White;
-            label1P0.Visible = false;
+            savedLabel.Visible = false;
             this.savedName.Visible = false;
             pictureBox.Image = null;
 			mMultiIcon.Clear();
@@ -354,14 +354,14 @@ namespace IconBuilder
             this.pictureBox = new PictureBox();
             this.sourceImgBtn = new Button();
             this.sourceLocation = new TextBox();
-            this.label1P2 = new Label();
+            this.sourceImageLabel = new Label();
             this.checkBox256 = new CheckBox();
             this.checkBox48 = new CheckBox();
             this.checkBox32 = new CheckBox();
             this.checkBox24 = new CheckBox();
             this.checkBox16 = new CheckBox();
-            this.label1P1 = new Label();
-            this.label1P0 = new Label();
+            this.sizesLabel = new Label();
+            this.savedLabel = new Label();
             this.savedName = new TextBox();
             this.cmdSave = new Button();
             this.cmdExit = new Button();
@@ -372,7 +372,7 @@ namespace IconBuilder
             this.ImageFormatLabel = new Label();
             this.TransColorBtn = new Button();
             this.transColorPicBox = new PictureBox();
-            this.label2P2 = new Label();
+            this.transColorLabel = new Label();
             this.groupBox1 = new GroupBox();
             this.groupBox2 = new GroupBox();
             this.checkBox32_256 = new CheckBox();
@@ -440,15 +440,15 @@ namespace IconBuilder
             this.sourceLocation.TabIndex = 13;
             this.sourceLocation.Click += new EventHandler(this.sourceLocation_Click);
             // 
-            // label1P2
+            // sourceImageLabel
             // 
-            this.label1P2.AutoSize = true;
-            this.label1P2.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label1P2.Location = new Point(12, 80);
-            this.label1P2.Name = "label1P2";
-            this.label1P2.Size = new Size(107, 17);
-            this.label1P2.TabIndex = 12;
-            this.label1P2.Text = "Source Image";
+            this.sourceImageLabel.AutoSize = true;
+            this.sourceImageLabel.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.sourceImageLabel.Location = new Point(12, 80);
+            this.sourceImageLabel.Name = "sourceImageLabel";
+            this.sourceImageLabel.Size = new Size(107, 17);
+            this.sourceImageLabel.TabIndex = 12;
+            this.sourceImageLabel.Text = "Source Image";
             // 
             // checkBox256
             // 
@@ -515,26 +515,26 @@ namespace IconBuilder
             this.checkBox16.Text = "16 x 16";
             this.checkBox16.UseVisualStyleBackColor = true;
             // 
-            // label1P1
+            // sizesLabel
             // 
-            this.label1P1.AutoSize = true;
-            this.label1P1.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label1P1.Location = new Point(12, 174);
-            this.label1P1.Name = "label1P1";
-			this.label1P1.Size = new Size(124, 17);
-            this.label1P1.TabIndex = 19;
-            this.label1P1.Text = "Sizes To Create";
+            this.sizesLabel.AutoSize = true;
+            this.sizesLabel.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.sizesLabel.Location = new Point(12, 174);
+            this.sizesLabel.Name = "sizesLabel";
+			this.sizesLabel.Size = new Size(124, 17);
+            this.sizesLabel.TabIndex = 19;
+            this.sizesLabel.Text = "Sizes To Create";
             // 
-            // label1P0
+            // savedLabel
             // 
-            this.label1P0.AutoSize = true;
-            this.label1P0.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label1P0.Location = new Point(170, 405);
-            this.label1P0.Name = "label1P0";
-            this.label1P0.Size = new Size(182, 17);
-            this.label1P0.TabIndex = 29;
-            this.label1P0.Text = "Icon has been saved to:";
-            this.label1P0.Visible = false;
+            this.savedLabel.AutoSize = true;
+            this.savedLabel.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.savedLabel.Location = new Point(170, 405);
+            this.savedLabel.Name = "savedLabel";
+            this.savedLabel.Size = new Size(182, 17);
+            this.savedLabel.TabIndex = 29;
+            this.savedLabel.Text = "Icon has been saved to:";
+            this.savedLabel.Visible = false;
             // 
             // savedName
             // 
@@ -618,14 +618,14 @@ namespace IconBuilder
             this.transColorPicBox.TabIndex = 37;
             this.transColorPicBox.TabStop = false;
 			// 
-            // label2P2
+            // transColorLabel
             // 
-            this.label2P2.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label2P2.Location = new Point(12, 119);
-            this.label2P2.Name = "label2P2";
-            this.label2P2.Size = new Size(155, 55);
-            this.label2P2.TabIndex = 36;
-            this.label2P2.Text = "Pick Transparent Color or click it from the picture.";
+            this.transColorLabel.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.transColorLabel.Location = new Point(12, 119);
+            this.transColorLabel.Name = "transColorLabel";
+            this.transColorLabel.Size = new Size(155, 55);
+            this.transColorLabel.TabIndex = 36;
+            this.transColorLabel.Text = "Pick Transparent Color or click it from the picture.";
             // 
             // groupBox1
             // 
@@ -814,18 +814,18 @@ namespace IconBuilder
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.TransColorBtn);
             this.Controls.Add(this.transColorPicBox);
-			this.Controls.Add(this.label2P2);
+			this.Controls.Add(this.transColorLabel);
             this.Controls.Add(this.ImageFormatLabel);
             this.Controls.Add(this.PixelFormatLabel);
             this.Controls.Add(this.cmdSave);
             this.Controls.Add(this.cmdExit);
-            this.Controls.Add(this.label1P0);
+            this.Controls.Add(this.savedLabel);
             this.Controls.Add(this.savedName);
-            this.Controls.Add(this.label1P1);
+            this.Controls.Add(this.sizesLabel);
             this.Controls.Add(this.pictureBox);
             this.Controls.Add(this.sourceImgBtn);
             this.Controls.Add(this.sourceLocation);
-            this.Controls.Add(this.label1P2);
+            this.Controls.Add(this.sourceImageLabel);
             this.Controls.Add(this.pictureBox1);
             this.Name = "MainForm";
             this.Text = "IconBuilder";
